@@ -1,0 +1,38 @@
+using UnityEngine;
+
+[System.Serializable]
+public class BrainScript : MonoBehaviour {
+	public int selectedPlayerCar;
+	public int MoneyCount;
+	public int selectedrace;
+	public int type;
+	
+	public int starr1;
+	public int starr2;
+	public int starr3;
+	public int starr4;
+	public int starr5;
+	public int starr6;
+	public int starr7;
+	public int starr8;
+	public int starr9;
+	public int starr10;
+	
+	public void Awake() {
+		DontDestroyOnLoad(this);
+	}
+	public void Update(){
+		starr1  = PlayerPrefs.GetInt("star1");
+		starr2  = PlayerPrefs.GetInt("star2");
+		starr3  = PlayerPrefs.GetInt("star3");
+		starr4  = PlayerPrefs.GetInt("star4");
+		starr5  = PlayerPrefs.GetInt("star5");
+		starr6  = PlayerPrefs.GetInt("star6");
+		starr7  = PlayerPrefs.GetInt("star7");
+		starr8  = PlayerPrefs.GetInt("star8");
+		starr9  = PlayerPrefs.GetInt("star9");
+		starr10 = PlayerPrefs.GetInt("star10");
+	
+		
+	}
+}

@@ -1,0 +1,61 @@
+using UnityEngine;
+
+[System.Serializable]
+public class CarChoice3 : MonoBehaviour{
+	private BrainScript theBrain;
+	public  int window;
+	public  GUISkin style; 
+	public  GUIStyle fon;
+	public  GUIStyle car1;
+	public  GUIStyle car2;
+	public  GUIStyle car3;
+	public  GUIStyle car4;
+	public  GUISkin style15;
+	public  GUIStyle back;
+	public  GUIStyle garage;
+	public  GUIStyle sloadscr;
+	public int moneycar;
+	public int nothavemoney;
+	
+	
+		
+		public void Awake() {
+		theBrain = (BrainScript) FindObjectOfType(typeof(BrainScript));
+		
+	}
+	public void OnGUI() {
+	
+		GUI.Box(new Rect(0,0,Screen.width, Screen.height), "" , fon);
+		if(window == 0){
+		GUI.skin = style;
+		AutoResize(480, 320);
+		
+		
+		if(GUI.Button(new Rect((12),(285),(75),(25)), "" , back)){
+		Application.LoadLevel(3);
+		}
+		
+		
+		if(GUI.Button(new Rect((380),(285),(75),(25)), "" , car1)){
+		theBrain.selectedPlayerCar = 3;
+		Application.LoadLevel(4);
+		}
+		
+		if(window == 4){	
+		AutoResize(480, 320);
+		GUI.Box(new Rect((115),(111),(250),(98)), "" , sloadscr);
+		
+		if(GUI.Button(new Rect((190),(183),(100),(50)), "" , back)){
+		window = 0;		
+		}
+		}
+    }
+	}	
+	
+	public static void AutoResize(int screenWidth, int screenHeight) {
+		
+		var resizeRatio = new Vector2(Screen.width / (float)screenWidth, Screen.height / (float)screenHeight);
+		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3(resizeRatio.x, resizeRatio.y, 1));
+		
+	}
+}

@@ -1,0 +1,9 @@
+public class IdleBehaviour : UnityEngine.MonoBehaviour
+{
+	public void Start ()
+	{
+	}
+	public void Update ()
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+public class dontDestroy : UnityEngine.MonoBehaviour
+{
+	public void Awake ()
+	{
+		global::UnityEngine.Object.DontDestroyOnLoad(this);
+	}
+}
