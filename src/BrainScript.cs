@@ -32,6 +32,7 @@ public class BrainScript : MonoBehaviour {
 		starr8  = PlayerPrefs.GetInt("star8");
 		starr9  = PlayerPrefs.GetInt("star9");
 		starr10 = PlayerPrefs.GetInt("star10");
+		MoneyCount = PlayerPrefs.GetInt("Money");
 	
 		
 	}
