@@ -149,9 +149,11 @@ public class mission : MonoBehaviour
             Time.timeScale = 0;
             this.window = 1;
         };
-        // Only ever set to 1 here, while startimer is not yet below zero.
+        // 1 while startimer is not yet below zero, 0 once it is.
         if (!(this.startimer < 0))
             this.startime = 1;
+        else
+            this.startime = 0;
         // Checked after the win branch, so if both hold in one frame, window ends at 2.
         if (this.hels <= 0)
         {
@@ -159,8 +161,8 @@ public class mission : MonoBehaviour
             this.window = 2;
         };
         // Computed after the saves above, so they store the previous frame's value. The range is 0
-        // to 3: both parts and time give 2 + 1 = 3.
-        this.starearn = this.starpart + this.starpart + this.startime;
+        // to 3: one each for the parts, the roof and the time.
+        this.starearn = this.starpart + this.starroof + this.startime;
     }
     public virtual void OnGUI()
     {

@@ -7,11 +7,11 @@ public class roofdetect : MonoBehaviour
     public int rooftouched;
     public roofdetect() { }
     /// <summary>
-    /// Any trigger entry writes 0; this class never raises the count.
+    /// Each trigger entry raises the count by one.
     /// </summary>
     public virtual void OnTriggerEnter(Collider roof)
     {
-        rooftouched = 0;
+        rooftouched += 1;
     }
     public virtual void Main()
     {
