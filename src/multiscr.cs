@@ -30,7 +30,7 @@ public class multiscr : MonoBehaviour
     }
     public virtual void Awake()
     {
-        // Each pad is looked up by exact object name; the tomb field reads the object "tonb".
+        // Each pad is looked up by the exact name of its field.
         // GameObject.Find returns null for a missing name, and reading guiTexture from it then
         // throws.
         this.crash = ((GameObject)GameObject.Find("crash")).guiTexture;
@@ -39,7 +39,7 @@ public class multiscr : MonoBehaviour
         this.ride = ((GameObject)GameObject.Find("ride")).guiTexture;
         this.toml = ((GameObject)GameObject.Find("toml")).guiTexture;
         this.tomm = ((GameObject)GameObject.Find("tomm")).guiTexture;
-        this.tomb = ((GameObject)GameObject.Find("tonb")).guiTexture;
+        this.tomb = ((GameObject)GameObject.Find("tomb")).guiTexture;
         this.hat = ((GameObject)GameObject.Find("hat")).guiTexture;
     }
     public virtual void Update()
