@@ -90,7 +90,7 @@ namespace UnityEngine
 				a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z);
 		}
 
-		public static Vector3 operator *(Quaternion q, Vector3 v)
+		internal static Vector3 Rotate(Quaternion q, Vector3 v)
 		{
 			Quaternion r = q * new Quaternion(v.x, v.y, v.z, 0) * Inverse(q);
 			return new Vector3(r.x, r.y, r.z);
@@ -116,7 +116,7 @@ namespace UnityEngine
 
 		internal Vector3 MultiplyPoint(Vector3 point)
 		{
-			return translation + rotation * Vector3.Scale(scale, point);
+			return translation + Quaternion.Rotate(rotation, Vector3.Scale(scale, point));
 		}
 	}
 

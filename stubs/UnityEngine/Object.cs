@@ -146,16 +146,16 @@ namespace UnityEngine
 		public Vector3 position { get; set; }
 		public Quaternion rotation { get; set; } = Quaternion.identity;
 		public Vector3 localScale { get; set; } = Vector3.one;
-		public Vector3 up { get { return rotation * Vector3.up; } }
+		public Vector3 up { get { return Quaternion.Rotate(rotation, Vector3.up); } }
 
 		public Vector3 TransformPoint(Vector3 point)
 		{
-			return position + rotation * Vector3.Scale(localScale, point);
+			return position + Quaternion.Rotate(rotation, Vector3.Scale(localScale, point));
 		}
 
 		public Vector3 InverseTransformPoint(Vector3 point)
 		{
-			Vector3 local = Quaternion.Inverse(rotation) * (point - position);
+			Vector3 local = Quaternion.Rotate(Quaternion.Inverse(rotation), point - position);
 			return new Vector3(local.x / localScale.x, local.y / localScale.y, local.z / localScale.z);
 		}
 	}
