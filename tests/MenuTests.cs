@@ -112,7 +112,7 @@ public class MenuTests : Scene
 		Tap(400, 100);
 		Assert.Null(GameObject.Find("CAR1(Clone)"));
 		Assert.Equal("CAR2(Clone)", GameObject.FindWithTag("player2").name);
-		Assert.Equal(2, ((BrainScript)UnityEngine.Object.FindObjectOfType(typeof(BrainScript))).selectedPlayerCar);
+		Assert.Equal(2, Find<BrainScript>().selectedPlayerCar);
 		Tap(420, 295);
 		Assert.Contains(Host.Controls, c => c.Style == "sloadscr");
 		Assert.Equal(4, Application.loadedLevel);
@@ -141,7 +141,7 @@ public class MenuTests : Scene
 		Add<MapChanger>("maps");
 		Host.Run();
 		Tap(x, y);
-		Assert.Equal(race, ((BrainScript)UnityEngine.Object.FindObjectOfType(typeof(BrainScript))).selectedrace);
+		Assert.Equal(race, Find<BrainScript>().selectedrace);
 		Assert.Equal(level, Application.loadedLevel);
 		Assert.Equal(race is 1 or 2, Host.Controls.Any(c => c.Text == "Loading"));
 	}

@@ -15,7 +15,7 @@ public class RaceTests : Scene
 		PlayerPrefs.SetInt("Money", 40);
 		Application.LoadLevel(2);
 		Host.Run(2);
-		Assert.Same(brain, UnityEngine.Object.FindObjectOfType(typeof(BrainScript)));
+		Assert.Same(brain, Find<BrainScript>());
 		Assert.Null(GameObject.Find("splash"));
 		Assert.Equal(new[] { 2, 3, 40 }, new[] { brain.starr1, brain.starr10, brain.MoneyCount });
 	}
@@ -97,7 +97,7 @@ public class RaceTests : Scene
 		Collect(2, roof);
 		Host.Run(2);
 		Assert.Equal(stars, PlayerPrefs.GetInt("star3"));
-		Assert.Equal(stars, ((BrainScript)UnityEngine.Object.FindObjectOfType(typeof(BrainScript))).starr3);
+		Assert.Equal(stars, Find<BrainScript>().starr3);
 	}
 
 	[Theory]
@@ -110,7 +110,7 @@ public class RaceTests : Scene
 		Race(30).myTimer = timer;
 		Collect(parts, false);
 		Host.Run();
-		Assert.Equal(window, ((mission)UnityEngine.Object.FindObjectOfType(typeof(mission))).window);
+		Assert.Equal(window, Find<mission>().window);
 	}
 
 	[Theory]
@@ -137,9 +137,9 @@ public class RaceTests : Scene
 		Host.Run();
 		Collect(1, true);
 		Host.Enter(GameObject.Find("finder"), GameObject.Find("battery"));
-		Assert.Equal(1, ((partsearner)UnityEngine.Object.FindObjectOfType(typeof(partsearner))).newpartstat);
+		Assert.Equal(1, Find<partsearner>().newpartstat);
 		Assert.Contains("sound gear 2\nsound zap 2", Printed.Replace("\r", ""));
-		Assert.Equal(1, ((roofdetect)UnityEngine.Object.FindObjectOfType(typeof(roofdetect))).rooftouched);
+		Assert.Equal(1, Find<roofdetect>().rooftouched);
 		float timer = rules.myTimer;
 		Host.Enter(GameObject.Find("bonus"), GameObject.Find("timeplus"));
 		Host.Enter(GameObject.Find("crate"), GameObject.Find("timeplus"));
@@ -156,7 +156,7 @@ public class RaceTests : Scene
 		Host.Add("rival").tag = "AI";
 		Add<Collider>(by);
 		Host.Run();
-		((finishtrigP)Host.Components(GameObject.Find("finish")).FirstOrDefault(c => c is finishtrigP))?.moneyrace = moneyrace;
+		Find<finishtrigP>()?.moneyrace = moneyrace;
 		Host.Enter(GameObject.Find("finish"), GameObject.Find(by));
 		Host.Run();
 	}
@@ -178,7 +178,7 @@ public class RaceTests : Scene
 	public void FinishRewardsAddUp()
 	{
 		Finish(typeof(finishtrigP), "playertrig");
-		finishtrigP finish = (finishtrigP)UnityEngine.Object.FindObjectOfType(typeof(finishtrigP));
+		finishtrigP finish = Find<finishtrigP>();
 		finish.moneyrace = 15;
 		Host.Enter(finish.gameObject, GameObject.Find("playertrig"));
 		Assert.Equal(25, PlayerPrefs.GetInt("Money"));
@@ -190,7 +190,7 @@ public class RaceTests : Scene
 		Finish(typeof(finishtrigAI), "AItrig");
 		Assert.Null(GameObject.Find("car"));
 		Assert.Null(GameObject.Find("rival"));
-		Assert.Equal(1, ((finishtrigAI)UnityEngine.Object.FindObjectOfType(typeof(finishtrigAI))).window);
+		Assert.Equal(1, Find<finishtrigAI>().window);
 		Tap(50, 295);
 		Assert.Equal(4, Application.loadedLevel);
 	}

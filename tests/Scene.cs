@@ -25,6 +25,11 @@ public abstract class Scene
 		return Host.Components(Host.Add(name, more.Prepend(typeof(T)).ToArray())).OfType<T>().First();
 	}
 
+	protected static T Find<T>() where T : Component
+	{
+		return (T)UnityEngine.Object.FindObjectOfType(typeof(T));
+	}
+
 	protected static void Tap(float x, float y)
 	{
 		Host.Tap(x, y);
