@@ -55,13 +55,13 @@ namespace UnityEngine
 
 		public static bool Toggle(Rect position, bool value, string text, GUIStyle style)
 		{
-			return Draw("Toggle", position, text, style, true) != null ? !value : value;
+			return Draw("Toggle", position, text, style, true, value ? "on" : "off") != null ? !value : value;
 		}
 
 		public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue)
 		{
 			Rect screen = Map(position);
-			Vector2? taken = Draw("HorizontalSlider", position, string.Empty, null, true);
+			Vector2? taken = Draw("HorizontalSlider", position, string.Empty, null, true, value.ToString("0.00"));
 			if (taken == null)
 				return value;
 			return leftValue + (rightValue - leftValue) * Math.Clamp((taken.Value.x - screen.x) / screen.width, 0, 1);
@@ -88,10 +88,10 @@ namespace UnityEngine
 		}
 
 		// Records the control and returns the tap it takes, if any.
-		static Vector2? Draw(string kind, Rect position, string text, GUIStyle style, bool takesTap)
+		static Vector2? Draw(string kind, Rect position, string text, GUIStyle style, bool takesTap, string value = null)
 		{
 			Rect screen = Map(position);
-			Host.Controls.Add(new Control(kind, screen, text, style?.name));
+			Host.Controls.Add(new Control(kind, screen, text, style?.name, value));
 			Vector2? taken = tap;
 			if (!takesTap || taken == null || !screen.Contains(taken.Value) || (scrollClip != null && !scrollClip.Value.Contains(taken.Value)))
 				return null;

@@ -8,12 +8,13 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-	// A control drawn in the last frame: its kind, its rect on screen, its text and its style's name.
-	public sealed record Control(string Kind, Rect Rect, string Text, string Style)
+	// A control drawn in the last frame: its kind, its rect on screen, its text, its style's name and,
+	// for a slider or toggle, the value drawn.
+	public sealed record Control(string Kind, Rect Rect, string Text, string Style, string Value = null)
 	{
 		public override string ToString()
 		{
-			return Kind + " " + Rect + " \"" + Text + "\" " + Style;
+			return Kind + " " + Rect + " \"" + Text + "\" " + Style + (Value == null ? "" : " = " + Value);
 		}
 	}
 
