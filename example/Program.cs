@@ -85,7 +85,7 @@ static void Write(object target, MemberInfo member, object value)
 		((PropertyInfo)member).SetValue(target, value);
 }
 
-// A value as the inspector takes it: a number, true/false, text, x,y,z, an object's name, or names separated by commas.
+// A value as the inspector takes it: a number, true/false, text, x,y,z (a Quaternion's as Euler degrees), an object's name, or names separated by commas.
 static object Parse(string text, Type type)
 {
 	if (type.IsArray) {
@@ -95,9 +95,9 @@ static object Parse(string text, Type type)
 			array.SetValue(Parse(items[i], type.GetElementType()), i);
 		return array;
 	}
-	if (type == typeof(Vector3)) {
+	if (type == typeof(Vector3) || type == typeof(Quaternion)) {
 		float[] xyz = text.Split(',').Select(float.Parse).ToArray();
-		return new Vector3(xyz[0], xyz[1], xyz[2]);
+		return type == typeof(Vector3) ? new Vector3(xyz[0], xyz[1], xyz[2]) : Quaternion.Euler(xyz[0], xyz[1], xyz[2]);
 	}
 	if (type == typeof(AudioClip))
 		return new AudioClip { name = text };
