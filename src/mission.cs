@@ -86,65 +86,64 @@ public class mission : MonoBehaviour
             // other value saves nothing.
             if (this.theBrain.selectedrace == 1)
             {
-                // The brain's value keeps the higher score; the pref gets this run's starearn
-                // either way.
+                // The brain's value and the pref keep the higher score.
                 if (this.starearn > this.theBrain.starr1)
                     this.theBrain.starr1 = this.starearn;
-                PlayerPrefs.SetInt("star1", this.starearn);
+                PlayerPrefs.SetInt("star1", this.theBrain.starr1);
             };
             if (this.theBrain.selectedrace == 2)
             {
                 if (this.starearn > this.theBrain.starr2)
                     this.theBrain.starr2 = this.starearn;
-                PlayerPrefs.SetInt("star2", this.starearn);
+                PlayerPrefs.SetInt("star2", this.theBrain.starr2);
             };
             if (this.theBrain.selectedrace == 3)
             {
                 if (this.starearn > this.theBrain.starr3)
                     this.theBrain.starr3 = this.starearn;
-                PlayerPrefs.SetInt("star3", this.starearn);
+                PlayerPrefs.SetInt("star3", this.theBrain.starr3);
             };
             if (this.theBrain.selectedrace == 4)
             {
                 if (this.starearn > this.theBrain.starr4)
                     this.theBrain.starr4 = this.starearn;
-                PlayerPrefs.SetInt("star4", this.starearn);
+                PlayerPrefs.SetInt("star4", this.theBrain.starr4);
             };
             if (this.theBrain.selectedrace == 5)
             {
                 if (this.starearn > this.theBrain.starr5)
                     this.theBrain.starr5 = this.starearn;
-                PlayerPrefs.SetInt("star5", this.starearn);
+                PlayerPrefs.SetInt("star5", this.theBrain.starr5);
             };
             if (this.theBrain.selectedrace == 6)
             {
                 if (this.starearn > this.theBrain.starr6)
                     this.theBrain.starr6 = this.starearn;
-                PlayerPrefs.SetInt("star6", this.starearn);
+                PlayerPrefs.SetInt("star6", this.theBrain.starr6);
             };
             if (this.theBrain.selectedrace == 7)
             {
                 if (this.starearn > this.theBrain.starr7)
                     this.theBrain.starr7 = this.starearn;
-                PlayerPrefs.SetInt("star7", this.starearn);
+                PlayerPrefs.SetInt("star7", this.theBrain.starr7);
             };
             if (this.theBrain.selectedrace == 8)
             {
                 if (this.starearn > this.theBrain.starr8)
                     this.theBrain.starr8 = this.starearn;
-                PlayerPrefs.SetInt("star8", this.starearn);
+                PlayerPrefs.SetInt("star8", this.theBrain.starr8);
             };
             if (this.theBrain.selectedrace == 9)
             {
                 if (this.starearn > this.theBrain.starr9)
                     this.theBrain.starr9 = this.starearn;
-                PlayerPrefs.SetInt("star9", this.starearn);
+                PlayerPrefs.SetInt("star9", this.theBrain.starr9);
             };
             if (this.theBrain.selectedrace == 10)
             {
                 if (this.starearn > this.theBrain.starr10)
                     this.theBrain.starr10 = this.starearn;
-                PlayerPrefs.SetInt("star10", this.starearn);
+                PlayerPrefs.SetInt("star10", this.theBrain.starr10);
             };
             Time.timeScale = 0;
             this.window = 1;

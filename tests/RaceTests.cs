@@ -88,10 +88,12 @@ public class RaceTests : Scene
 	}
 
 	[Theory]
-	[InlineData(30, true, 3)]
-	[InlineData(0.5f, false, 1)]
-	public void StarsForPartsRoofAndTime(float startimer, bool roof, int stars)
+	[InlineData(30, true, 0, 3)]
+	[InlineData(0.5f, false, 0, 1)]
+	[InlineData(0.5f, false, 3, 3)]
+	public void StarsForPartsRoofAndTime(float startimer, bool roof, int best, int stars)
 	{
+		PlayerPrefs.SetInt("star3", best);
 		Race(startimer);
 		Host.Run(1, 1);
 		Collect(2, roof);
