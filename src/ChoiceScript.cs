@@ -40,6 +40,7 @@ public class ChoiceScript : MonoBehaviour {
 			GameObject inst = null;
 			GameObject Person = Persons[i];
 			yield return new WaitForSeconds(0.2f);
+			Destroy (GameObject.FindWithTag ("Player"));
 			inst = Instantiate(Person, transform.position, transform.rotation) as GameObject;
 			inst.tag = "Player";
 		}

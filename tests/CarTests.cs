@@ -103,6 +103,10 @@ public class CarTests : Scene
 		Host.Run(15);
 		Assert.Null(GameObject.Find("P0(Clone)"));
 		Assert.Equal("P1(Clone)", GameObject.FindWithTag("Player").name);
+		Tap(350, 170);
+		Tap(350, 170);
+		Host.Run(15);
+		Assert.Equal("P0(Clone)", Assert.Single(Host.Objects, o => o.tag == "Player").name);
 	}
 
 	[Theory]
