@@ -45,7 +45,7 @@ public class finishtrigAI : MonoBehaviour {
              }
 			
 			
-			  if (GUI.Button(new Rect(320,270, 161, 50), "",restart)||Input.GetKey ("escape")) {
+			  else if (GUI.Button(new Rect(320,270, 161, 50), "",restart)||Input.GetKey ("escape")) {
 
 			  // Races 1 to 5 restart scenes 6, 8, 10, 12 and 14; any other value stays in this
 			  // scene.

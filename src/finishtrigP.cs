@@ -93,7 +93,7 @@ public class finishtrigP : MonoBehaviour {
              }
 			
 			
-			  if (GUI.Button(new Rect(320,270, 161, 50), "",restart) ||Input.GetKey ("escape")) {
+			  else if (GUI.Button(new Rect(320,270, 161, 50), "",restart) ||Input.GetKey ("escape")) {
 
 			  // Same mapping as the AI finish trigger: races 1 to 5 restart scenes 6 to 14.
 			  if (theBrain.selectedrace == 1){
