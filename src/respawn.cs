@@ -26,6 +26,7 @@ public class respawn : UnityEngine.MonoBehaviour
 			int resetRotationZ = 0;
 			UnityEngine.Quaternion zRotation = this.transform.rotation;
 			zRotation.z = resetRotationZ;
+			zRotation.w = 1;
 			this.transform.rotation = zRotation;
 		}
 	}

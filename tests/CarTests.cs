@@ -63,7 +63,7 @@ public class CarTests : Scene
 		Quaternion turned = body.rotation;
 		Host.Run();
 		Assert.Equal(reset ? new Vector3(0, 10, 0) : new Vector3(5, y, 5), body.position);
-		Assert.Equal(reset ? new Quaternion(0, 0, 0, turned.w) : turned, body.rotation);
+		Assert.Equal(reset ? Quaternion.identity : turned, body.rotation);
 	}
 
 	[Theory]
