@@ -63,7 +63,7 @@ public class CarSelection : MonoBehaviour{
 			window = 5;
 		}
 
-		
+		}
 		if(window == 4){	
 		AutoResize(480, 320);
 		GUI.Box(new Rect((115),(111),(250),(98)), "" , sloadscr);
@@ -79,7 +79,6 @@ public class CarSelection : MonoBehaviour{
 		
 		
 		}
-    }
 	}	
 	
 	public static void AutoResize(int screenWidth, int screenHeight) {
