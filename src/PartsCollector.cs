@@ -9,7 +9,7 @@ public class PartsCollector : UnityEngine.MonoBehaviour
 	{
 		time = ((mission)(global::UnityEngine.Object.FindObjectOfType(typeof(mission))));
 	}
-	public void OnTriggerEnter (UnityEngine.Collider BATTARY)
+	public void OnTriggerEnter (UnityEngine.Collider other)
 	{
 	}
 }

@@ -12,9 +12,9 @@ public class TimeBatteryTrigger : MonoBehaviour
         // Caches the scene's mission once; this is null if none exists.
         time = (mission)UnityEngine.Object.FindObjectOfType(typeof(mission));
     }
-    public virtual void OnTriggerEnter(Collider BATTARY)
+    public virtual void OnTriggerEnter(Collider other)
     {
-        if (BATTARY.gameObject.name == "timeplus")
+        if (other.gameObject.name == "timeplus")
         {
         };
     }

@@ -7,9 +7,9 @@ public class TimeBonusPickup : UnityEngine.MonoBehaviour
 	{
 		time = ((mission)(global::UnityEngine.Object.FindObjectOfType(typeof(mission))));
 	}
-	public void OnTriggerEnter (UnityEngine.Collider BATTARY)
+	public void OnTriggerEnter (UnityEngine.Collider other)
 	{
-		if (((UnityEngine.Object)BATTARY.gameObject).name == "timeplus") {
+		if (((UnityEngine.Object)other.gameObject).name == "timeplus") {
 			time.myTimer = time.myTimer + timeplus;
 			global::UnityEngine.Object.Destroy(this.gameObject);
 		}

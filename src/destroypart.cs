@@ -10,9 +10,9 @@ public class destroypart : MonoBehaviour
     /// <summary>
     /// Removes this object when a collider named "timeplus" enters.
     /// </summary>
-    public virtual void OnTriggerEnter(Collider PART)
+    public virtual void OnTriggerEnter(Collider other)
     {
-        if (PART.gameObject.name == "timeplus")
+        if (other.gameObject.name == "timeplus")
             Destroy(gameObject);
     }
     public virtual void Main()

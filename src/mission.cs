@@ -10,7 +10,7 @@ public class mission : MonoBehaviour
 {
     private BrainScript theBrain;
     private roofdetect roof;
-    private partsearner timeplus;
+    private partsearner parts;
     public GUIStyle restart;
     public GUIStyle Restart;
     public GUIStyle boxstyle;
@@ -59,7 +59,7 @@ public class mission : MonoBehaviour
         // reads of it would throw.
         this.theBrain = ((BrainScript)(object)UnityEngine.Object.FindObjectOfType(typeof(BrainScript)));
         this.roof = ((roofdetect)(object)UnityEngine.Object.FindObjectOfType(typeof(roofdetect)));
-        this.timeplus = ((partsearner)(object)UnityEngine.Object.FindObjectOfType(typeof(partsearner)));
+        this.parts = ((partsearner)(object)UnityEngine.Object.FindObjectOfType(typeof(partsearner)));
         // Set back to 1 every frame. The win and loss branches below set 0 again within the same
         // Update while their condition holds.
         Time.timeScale = 1;
@@ -79,7 +79,7 @@ public class mission : MonoBehaviour
                 this.starroof = 0;
         };
         // Needs exact equality: a part count above partsneed does not trigger this.
-        if (this.timeplus.newpartstat == this.partsneed)
+        if (this.parts.newpartstat == this.partsneed)
         {
             this.starpart = 1;
             // selectedrace 1 to 10 maps to starr1..starr10 and the keys "star1".."star10". Any
@@ -197,7 +197,7 @@ public class mission : MonoBehaviour
                     Application.LoadLevel(14);
             };
         };
-        GUI.Box(new Rect(390, 25, 30, 30), string.Empty + this.timeplus.newpartstat, this.gearsneeds);
+        GUI.Box(new Rect(390, 25, 30, 30), string.Empty + this.parts.newpartstat, this.gearsneeds);
         GUI.Box(new Rect(410, 25, 30, 30), "I " + this.partsneed, this.gearsneeds2);
         GUI.Box(new Rect(400, 60, 30, 30), string.Empty + this.curenttime.ToString("F0"), this.startimegear);
         if (this.window == 1)

@@ -19,14 +19,14 @@ public class partsearner : MonoBehaviour
     /// A collider named "PART" adds one part and plays sound at volume scale 2. "battery" only
     /// plays sound2. Both need an AudioSource on this object.
     /// </summary>
-    public virtual void OnTriggerEnter(Collider timeplus)
+    public virtual void OnTriggerEnter(Collider other)
     {
-        if (timeplus.gameObject.name == "PART")
+        if (other.gameObject.name == "PART")
         {
             audio.PlayOneShot(this.sound, (float)(2));
             this.newpartstat += 1;
         };
-        if (timeplus.gameObject.name == "battery")
+        if (other.gameObject.name == "battery")
             audio.PlayOneShot(this.sound2, (float)(2));
     }
     public virtual void Main()
