@@ -10,7 +10,7 @@ public class Breake : UnityEngine.MonoBehaviour
 	public void Start ()
 	{
 		ScaleImage();
-		xpos = ((float)((UnityEngine.Screen.width / 2) - (scaledWidth / 2)));
+		xpos = (UnityEngine.Screen.width / 2) - (scaledWidth / 2);
 		this.transform.position = UnityEngine.Vector3.zero;
 		this.transform.localScale = UnityEngine.Vector3.zero;
 		this.guiTexture.pixelInset = new UnityEngine.Rect(10, 0, scaledWidth, scaledHeight);

@@ -15,29 +15,29 @@ public class GuiTextureCenteredScaler : MonoBehaviour
     public virtual void Start()
     {
         this.ScaleImage();
-        this.xpos = Screen.width / (float)2 - this.scaledWidth / (float)2;
+        this.xpos = Screen.width / 2f - this.scaledWidth / 2f;
         this.transform.position = Vector3.zero;
         this.transform.localScale = Vector3.zero;
         // Position and scale are zeroed so pixelInset alone places the image. Its x leaves two
         // scaled widths between the image and the right edge.
-        this.guiTexture.pixelInset = new Rect(Screen.width - this.scaledWidth * (float)2, (float)(0), (float)this.scaledWidth, (float)this.scaledHeight);
+        this.guiTexture.pixelInset = new Rect(Screen.width - this.scaledWidth * 2, 0, this.scaledWidth, this.scaledHeight);
     }
     public virtual void ScaleImage()
     {
-        this.originalWidth = (int)(66);
-        this.originalHeight = (int)(33);
+        this.originalWidth = 66;
+        this.originalHeight = 33;
         // Both divisions are between ints, so the ratios are whole numbers. On a 1920x1080 screen,
         // screenRatio is 1 and imageRatio is 2 (66/33), so the else branch gives 480x240.
         this.screenRatio = Screen.width / Screen.height;
         this.imageRatio = this.originalWidth / this.originalHeight;
         if (!(this.imageRatio > this.screenRatio))
         {
-            this.scaledHeight = (int)(Screen.height);
+            this.scaledHeight = Screen.height;
             this.scaledWidth = (int)(this.scaledHeight * this.imageRatio);
         }
         else
         {
-            this.scaledWidth = (int)(Screen.width / this.imageRatio / (float)2);
+            this.scaledWidth = (int)(Screen.width / this.imageRatio / 2);
             this.scaledHeight = (int)(this.scaledWidth / this.imageRatio);
         };
     }

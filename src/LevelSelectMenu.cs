@@ -17,18 +17,18 @@ public class LevelSelectMenu : UnityEngine.MonoBehaviour
 	{
 		global::UnityEngine.GUI.skin = skin;
 		if (window == 0) {
-			global::UnityEngine.GUI.Box(new UnityEngine.Rect(((float)0), ((float)0), ((float)global::UnityEngine.Screen.width), ((float)global::UnityEngine.Screen.height)), string.Empty, BackgroundStyle);
+			global::UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, global::UnityEngine.Screen.width, global::UnityEngine.Screen.height), string.Empty, BackgroundStyle);
 		}
 		if (window == 0) {
 			AutoResize(480, 320);
-			if (global::UnityEngine.GUI.Button(new UnityEngine.Rect(((float)12), ((float)285), ((float)75), ((float)25)), string.Empty, back)) {
+			if (global::UnityEngine.GUI.Button(new UnityEngine.Rect(12, 285, 75, 25), string.Empty, back)) {
 				global::UnityEngine.Application.LoadLevel(1);
 			}
-			if (global::UnityEngine.GUI.Button(new UnityEngine.Rect(((float)30), ((float)68), ((float)195), ((float)210)), string.Empty, Map1Style)) {
+			if (global::UnityEngine.GUI.Button(new UnityEngine.Rect(30, 68, 195, 210), string.Empty, Map1Style)) {
 				theBrain.type = 1;
 				global::UnityEngine.Application.LoadLevel(3);
 			}
-			if (global::UnityEngine.GUI.Button(new UnityEngine.Rect(((float)255), ((float)68), ((float)195), ((float)210)), string.Empty, Map2Style)) {
+			if (global::UnityEngine.GUI.Button(new UnityEngine.Rect(255, 68, 195, 210), string.Empty, Map2Style)) {
 				global::UnityEngine.Application.OpenURL("https://play.google.com/store/apps/details?id=com.ObreRen.MaximumRacingHD3d&hl=en");
 				global::UnityEngine.Application.LoadLevel(3);
 			}
@@ -36,7 +36,7 @@ public class LevelSelectMenu : UnityEngine.MonoBehaviour
 	}
 	public static void AutoResize (int screenWidth, int screenHeight)
 	{
-		UnityEngine.Vector2 resizeRatio = new UnityEngine.Vector2(((float)global::UnityEngine.Screen.width) / global::UnityScript.Lang.UnityBuiltins.parseFloat(screenWidth), ((float)global::UnityEngine.Screen.height) / global::UnityScript.Lang.UnityBuiltins.parseFloat(screenHeight));
+		UnityEngine.Vector2 resizeRatio = new UnityEngine.Vector2(global::UnityEngine.Screen.width / global::UnityScript.Lang.UnityBuiltins.parseFloat(screenWidth), global::UnityEngine.Screen.height / global::UnityScript.Lang.UnityBuiltins.parseFloat(screenHeight));
 		global::UnityEngine.GUI.matrix = global::UnityEngine.Matrix4x4.TRS(global::UnityEngine.Vector3.zero, global::UnityEngine.Quaternion.identity, new UnityEngine.Vector3(resizeRatio.x, resizeRatio.y, 1));
 	}
 }

@@ -13,16 +13,16 @@ public class RacingTrack : UnityEngine.MonoBehaviour
 	{
 		theBrain = ((BrainScript)(global::UnityEngine.Object.FindObjectOfType(typeof(BrainScript))));
 		if (theBrain.selectedPlayerCar == 1) {
-			global::UnityEngine.Object.Instantiate(CarPrefab1, new UnityEngine.Vector3(xpos1, ypos1, zpos1), global::UnityEngine.Quaternion.Euler(((float)0), ((float)0), ((float)0)));
+			global::UnityEngine.Object.Instantiate(CarPrefab1, new UnityEngine.Vector3(xpos1, ypos1, zpos1), global::UnityEngine.Quaternion.Euler(0, 0, 0));
 		}
 		if (theBrain.selectedPlayerCar == 2) {
-			global::UnityEngine.Object.Instantiate(CarPrefab2, new UnityEngine.Vector3(xpos1, ypos1, zpos1), global::UnityEngine.Quaternion.Euler(((float)0), ((float)0), ((float)0)));
+			global::UnityEngine.Object.Instantiate(CarPrefab2, new UnityEngine.Vector3(xpos1, ypos1, zpos1), global::UnityEngine.Quaternion.Euler(0, 0, 0));
 		}
 		if (theBrain.selectedPlayerCar == 3) {
-			global::UnityEngine.Object.Instantiate(CarPrefab3, new UnityEngine.Vector3(xpos1, ypos1, zpos1), global::UnityEngine.Quaternion.Euler(((float)0), ((float)0), ((float)0)));
+			global::UnityEngine.Object.Instantiate(CarPrefab3, new UnityEngine.Vector3(xpos1, ypos1, zpos1), global::UnityEngine.Quaternion.Euler(0, 0, 0));
 		}
 		if (theBrain.selectedPlayerCar == 4) {
-			global::UnityEngine.Object.Instantiate(CarPrefab4, new UnityEngine.Vector3(xpos1, ypos1, zpos1), global::UnityEngine.Quaternion.Euler(((float)0), ((float)0), ((float)0)));
+			global::UnityEngine.Object.Instantiate(CarPrefab4, new UnityEngine.Vector3(xpos1, ypos1, zpos1), global::UnityEngine.Quaternion.Euler(0, 0, 0));
 		}
 	}
 }

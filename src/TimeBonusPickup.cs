@@ -9,7 +9,7 @@ public class TimeBonusPickup : UnityEngine.MonoBehaviour
 	}
 	public void OnTriggerEnter (UnityEngine.Collider other)
 	{
-		if (((UnityEngine.Object)other.gameObject).name == "timeplus") {
+		if (other.gameObject.name == "timeplus") {
 			time.myTimer = time.myTimer + timeplus;
 			global::UnityEngine.Object.Destroy(this.gameObject);
 		}

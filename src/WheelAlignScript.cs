@@ -5,7 +5,7 @@ public class WheelAlignScript : UnityEngine.MonoBehaviour
 {
     public UnityEngine.WheelCollider CorrespondingCollider;
     public UnityEngine.GameObject SlipPrefab;
-    public float RotationValue = (float)(0);
+    public float RotationValue = 0;
     /// <summary>
     /// Moves the wheel model to where its collider's wheel sits and spins it by the collider's rpm
     /// each frame.
@@ -22,15 +22,15 @@ public class WheelAlignScript : UnityEngine.MonoBehaviour
             this.transform.position = hit.point + (this.CorrespondingCollider.transform.up * this.CorrespondingCollider.radius);
         else
             this.transform.position = lp - (this.CorrespondingCollider.transform.up * this.CorrespondingCollider.suspensionDistance);
-        this.transform.rotation = this.CorrespondingCollider.transform.rotation * UnityEngine.Quaternion.Euler(this.RotationValue,this.CorrespondingCollider.steerAngle,(float)(0));
+        this.transform.rotation = this.CorrespondingCollider.transform.rotation * UnityEngine.Quaternion.Euler(this.RotationValue,this.CorrespondingCollider.steerAngle,0);
         // rpm times 6 gives degrees per second (360 / 60): 100 rpm adds 600 degrees per second.
-        this.RotationValue += this.CorrespondingCollider.rpm * (float)(6) * UnityEngine.Time.deltaTime;
+        this.RotationValue += this.CorrespondingCollider.rpm * 6 * UnityEngine.Time.deltaTime;
         UnityEngine.WheelHit CorrespondingGroundHit = default(UnityEngine.WheelHit);
         this.CorrespondingCollider.GetGroundHit(out  CorrespondingGroundHit);
         // While sideways slip stays above 1.5, one prefab instance is spawned every frame.
         if (UnityEngine.Mathf.Abs(CorrespondingGroundHit.sidewaysSlip) > 1.5f)
         {
-            if (((bool)this.SlipPrefab))
+            if (this.SlipPrefab)
                 UnityEngine.GameObject.Instantiate(this.SlipPrefab,CorrespondingGroundHit.point,UnityEngine.Quaternion.identity);
         };
     }

@@ -5,7 +5,7 @@ public class WheelAlignment_Script : UnityEngine.MonoBehaviour
 {
     public UnityEngine.WheelCollider CorrespondingCollider;
     public UnityEngine.GameObject SlipPrefab;
-    private float RotationValue = (float)(0);
+    private float RotationValue = 0;
     /// <summary>
     /// Moves the wheel model to its collider's wheel position and spins it by rpm. RotationValue is
     /// private here, so the inspector cannot preset it.
@@ -24,15 +24,15 @@ public class WheelAlignment_Script : UnityEngine.MonoBehaviour
         {
             this.transform.position = lp - (this.CorrespondingCollider.transform.up * this.CorrespondingCollider.suspensionDistance);
         }
-        this.transform.rotation = this.CorrespondingCollider.transform.rotation * UnityEngine.Quaternion.Euler(this.RotationValue, this.CorrespondingCollider.steerAngle, (float)(0));
+        this.transform.rotation = this.CorrespondingCollider.transform.rotation * UnityEngine.Quaternion.Euler(this.RotationValue, this.CorrespondingCollider.steerAngle, 0);
         // rpm times 6 is degrees per second: 100 rpm adds 600 per second.
-        this.RotationValue += this.CorrespondingCollider.rpm * (float)(6) * UnityEngine.Time.deltaTime;
+        this.RotationValue += this.CorrespondingCollider.rpm * 6 * UnityEngine.Time.deltaTime;
         UnityEngine.WheelHit CorrespondingGroundHit;
         this.CorrespondingCollider.GetGroundHit(out CorrespondingGroundHit);
         // Above 2.0 sideways slip, one prefab is spawned per frame.
         if (UnityEngine.Mathf.Abs(CorrespondingGroundHit.sidewaysSlip) > 2.0f)
         {
-            if (((bool)this.SlipPrefab))
+            if (this.SlipPrefab)
                 UnityEngine.Object.Instantiate(this.SlipPrefab, CorrespondingGroundHit.point, UnityEngine.Quaternion.identity);
         };
     }

@@ -8,7 +8,7 @@ public class count : MonoBehaviour
     public float myTimer;
     public count()
     {
-        this.myTimer = (float)(5);
+        this.myTimer = 5;
     }
     /// <summary>
     /// Counts down from 5 seconds, stops at zero, then logs every frame.
@@ -18,7 +18,7 @@ public class count : MonoBehaviour
         if (!(this.myTimer <= 0))
             this.myTimer -= Time.deltaTime;
         if (this.myTimer <= 0)
-            Debug.Log(((object)"GAME OVER"));
+            Debug.Log("GAME OVER");
     }
     public virtual void Main()
     {

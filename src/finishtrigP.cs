@@ -120,8 +120,8 @@ public class finishtrigP : MonoBehaviour {
 		}
 
 	 public static void AutoResize(int screenWidth, int screenHeight) {
-    Vector2 ratio = new Vector2((float)Screen.width / UnityScript.Lang.UnityBuiltins.parseFloat(screenWidth),
-                                (float)Screen.height / UnityScript.Lang.UnityBuiltins.parseFloat(screenHeight));
+    Vector2 ratio = new Vector2(Screen.width / UnityScript.Lang.UnityBuiltins.parseFloat(screenWidth),
+                                Screen.height / UnityScript.Lang.UnityBuiltins.parseFloat(screenHeight));
     GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity,
                                new Vector3(ratio.x,ratio.y, 1));
 		}

@@ -47,8 +47,8 @@ public class mission : MonoBehaviour
     public int newstarr10;
     public mission()
     {
-        this.myTimer = (float)(5);
-        this.startimer = (float)(5);
+        this.myTimer = 5;
+        this.startimer = 5;
     }
     public virtual void Awake()
     {
@@ -57,9 +57,9 @@ public class mission : MonoBehaviour
     {
         // Looked up every frame. Any of these is null when the scene lacks that object, and later
         // reads of it would throw.
-        this.theBrain = ((BrainScript)(object)UnityEngine.Object.FindObjectOfType(typeof(BrainScript)));
-        this.roof = ((roofdetect)(object)UnityEngine.Object.FindObjectOfType(typeof(roofdetect)));
-        this.parts = ((partsearner)(object)UnityEngine.Object.FindObjectOfType(typeof(partsearner)));
+        this.theBrain = (BrainScript)UnityEngine.Object.FindObjectOfType(typeof(BrainScript));
+        this.roof = (roofdetect)UnityEngine.Object.FindObjectOfType(typeof(roofdetect));
+        this.parts = (partsearner)UnityEngine.Object.FindObjectOfType(typeof(partsearner));
         // Set back to 1 every frame. The win and loss branches below set 0 again within the same
         // Update while their condition holds.
         Time.timeScale = 1;
@@ -223,7 +223,7 @@ public class mission : MonoBehaviour
     public static void AutoResize(int screenWidth, int screenHeight)
     {
         Vector2 resizeRatio = new Vector2(Screen.width / (float)screenWidth, Screen.height / (float)screenHeight);
-        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(resizeRatio.x, resizeRatio.y, (float)(1)));
+        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(resizeRatio.x, resizeRatio.y, 1));
     }
     public virtual void Main()
     {

@@ -33,14 +33,14 @@ public class multiscr : MonoBehaviour
         // Each pad is looked up by the exact name of its field.
         // GameObject.Find returns null for a missing name, and reading guiTexture from it then
         // throws.
-        this.crash = ((GameObject)GameObject.Find("crash")).guiTexture;
-        this.kik = ((GameObject)GameObject.Find("kik")).guiTexture;
-        this.snare = ((GameObject)GameObject.Find("snare")).guiTexture;
-        this.ride = ((GameObject)GameObject.Find("ride")).guiTexture;
-        this.toml = ((GameObject)GameObject.Find("toml")).guiTexture;
-        this.tomm = ((GameObject)GameObject.Find("tomm")).guiTexture;
-        this.tomb = ((GameObject)GameObject.Find("tomb")).guiTexture;
-        this.hat = ((GameObject)GameObject.Find("hat")).guiTexture;
+        this.crash = GameObject.Find("crash").guiTexture;
+        this.kik = GameObject.Find("kik").guiTexture;
+        this.snare = GameObject.Find("snare").guiTexture;
+        this.ride = GameObject.Find("ride").guiTexture;
+        this.toml = GameObject.Find("toml").guiTexture;
+        this.tomm = GameObject.Find("tomm").guiTexture;
+        this.tomb = GameObject.Find("tomb").guiTexture;
+        this.hat = GameObject.Find("hat").guiTexture;
     }
     public virtual void Update()
     {
@@ -53,7 +53,7 @@ public class multiscr : MonoBehaviour
     public static void AutoResize(int screenWidth, int screenHeight)
     {
         Vector2 resizeRatio = new Vector2(Screen.width / (float)screenWidth, Screen.height / (float)screenHeight);
-        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(resizeRatio.x, resizeRatio.y, (float)(1)));
+        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(resizeRatio.x, resizeRatio.y, 1));
     }
     public virtual void Main()
     {

@@ -13,7 +13,7 @@ public class partsearner : MonoBehaviour
     public partsearner() { }
     public virtual void Awake()
     {
-        time = ((mission)(object)UnityEngine.Object.FindObjectOfType(typeof(mission)));
+        time = (mission)UnityEngine.Object.FindObjectOfType(typeof(mission));
     }
     /// <summary>
     /// A collider named "PART" adds one part and plays sound at volume scale 2. "battery" only
@@ -23,11 +23,11 @@ public class partsearner : MonoBehaviour
     {
         if (other.gameObject.name == "PART")
         {
-            audio.PlayOneShot(this.sound, (float)(2));
+            audio.PlayOneShot(this.sound, 2);
             this.newpartstat += 1;
         };
         if (other.gameObject.name == "battery")
-            audio.PlayOneShot(this.sound2, (float)(2));
+            audio.PlayOneShot(this.sound2, 2);
     }
     public virtual void Main()
     {

@@ -5,7 +5,7 @@ public class start : UnityEngine.MonoBehaviour
 	public void OnGUI ()
 	{
 		if (window == 0) {
-			if (global::UnityEngine.GUI.Button(new UnityEngine.Rect(((float)0), ((float)0), ((float)global::UnityEngine.Screen.width), ((float)global::UnityEngine.Screen.height)), string.Empty, style)) {
+			if (global::UnityEngine.GUI.Button(new UnityEngine.Rect(0, 0, global::UnityEngine.Screen.width, global::UnityEngine.Screen.height), string.Empty, style)) {
 				global::UnityEngine.Application.LoadLevel(1);
 			}
 		}
