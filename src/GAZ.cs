@@ -13,7 +13,7 @@ public class GAZ : UnityEngine.MonoBehaviour
 		xpos = (UnityEngine.Screen.width / 2) - (scaledWidth / 2);
 		this.transform.position = UnityEngine.Vector3.zero;
 		this.transform.localScale = UnityEngine.Vector3.zero;
-		this.guiTexture.pixelInset = new UnityEngine.Rect(10, ((25 + scaledHeight) + 0), scaledWidth, scaledHeight);
+		this.guiTexture.pixelInset = new UnityEngine.Rect(10, 25 + scaledHeight, scaledWidth, scaledHeight);
 	}
 	public void ScaleImage ()
 	{

@@ -31,7 +31,6 @@ public class finishtrigP : MonoBehaviour {
 	   public void OnTriggerEnter(Collider finish)
 		{
 		
-		curenttime.ToString("F0");
 		// myTimer starts at 4 and Update keeps adding frame time, so 30 seconds after load this
 		// stores 34.
 		curenttime = myTimer;
@@ -58,7 +57,6 @@ public class finishtrigP : MonoBehaviour {
 				{
 					if(myTimer > 0){
 				
-				 	myTimer.ToString("F0");
 					// Once positive the condition stays true, so the timer counts up for the whole
 					// scene.
 					myTimer += Time.deltaTime;
