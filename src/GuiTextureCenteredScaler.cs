@@ -18,8 +18,8 @@ public class GuiTextureCenteredScaler : MonoBehaviour
         this.xpos = Screen.width / 2f - this.scaledWidth / 2f;
         this.transform.position = Vector3.zero;
         this.transform.localScale = Vector3.zero;
-        // Position and scale are zeroed so pixelInset alone places the image. Its x leaves two
-        // scaled widths between the image and the right edge.
+        // Position and scale are zeroed so pixelInset alone places the image. Its x starts the
+        // image two scaled widths from the right edge, so one scaled width stays free beside it.
         this.guiTexture.pixelInset = new Rect(Screen.width - this.scaledWidth * 2, 0, this.scaledWidth, this.scaledHeight);
     }
     public virtual void ScaleImage()
