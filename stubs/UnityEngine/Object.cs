@@ -150,7 +150,7 @@ namespace UnityEngine
 
 		public Vector3 TransformPoint(Vector3 point)
 		{
-			return position + Quaternion.Rotate(rotation, Vector3.Scale(localScale, point));
+			return Matrix4x4.TRS(position, rotation, localScale).MultiplyPoint(point);
 		}
 
 		public Vector3 InverseTransformPoint(Vector3 point)
